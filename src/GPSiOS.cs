@@ -41,16 +41,19 @@ public class GPSiOS : MonoBehaviour
 
     private void Awake()
     {
+        Init();
     }
 
     #region Public Functions
 
     public void StartGPSUpdate()
     {
+        StartUpdate();
     }
 
     public void StopGPSUpdate()
     {
+        StopUpdate();
     }
 
     #endregion Public Functions
