@@ -37,8 +37,9 @@ public class NeedleScript : MonoBehaviour {
     void Update() {
         analogMeter.SetActive(metertype == 100);
         digitalMeter.SetActive(metertype != 100);
-        transform.localEulerAngles = new Vector3(0, 0, -convertSpeed(speed, speedmode));
-        speedText.text = TranslationScript.getNumber(convertSpeed(speed, speedmode));
+        int shownSpeed = convertSpeed(speed, speedmode);
+        transform.localEulerAngles = new Vector3(0, 0, -shownSpeed);
+        speedText.text = TranslationScript.getNumber(shownSpeed);
         topSpeedText.text = TranslationScript.getNumber(convertSpeed(topSpeed, speedmode));
     }
 
