@@ -294,7 +294,7 @@ public class TranslationScript : MonoBehaviour {
 		russian [22] = "Книжная ориентация";
 		russian [23] = "Установить книжную ориентацию";
 		russian [24] = "Самая высокая скорость";
-		russian [25] = "Сбросить ";
+		russian [25] = "Сбросить самую высокую скорость";
 		russian [26] = "Тема";
 		russian [27] = "Сменить тему";
 		russian [28] = "Режим";
@@ -304,14 +304,12 @@ public class TranslationScript : MonoBehaviour {
 		russian [32] = "Гонки";
 		russian [33] = "Ограничение скорости";
 		russian [34] = "Пожалуйста, установите ограничение скорости";
-		// The tab characters inside these strings are shown as they stand wherever the text
-		// appears.
-		russian [35] = "Ограничение скорости\tустановлено на";
-		russian [36] = "Ограничение скорости\tотключено";
+		russian [35] = "Ограничение скорости установлено на";
+		russian [36] = "Ограничение скорости отключено";
 		russian [37] = "OK";
 		russian [38] = "Отменить";
 		russian [39] = "Ограничение скорости отключено";
-		russian [40] = "Ограничение скорости\tустановлено";
+		russian [40] = "Ограничение скорости установлено";
 		russian [41] = "км/час";
 		russian [42] = "миль/час";
 		russian [43] = "м/сек";

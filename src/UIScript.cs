@@ -202,9 +202,9 @@ public class UIScript : MonoBehaviour {
 
     public void saveAlarmSpeed()
     {
-        // int.Parse throws on empty, decimal or non-numeric text, so nothing is saved. Example: 36
+        // float.Parse throws on empty or non-numeric text, so nothing is saved. Example: 36
         // in mode 0 (km/h) is stored as 10 m/s.
-        NeedleScript.alarmspeed = toMps(int.Parse(alarmSpeedTextField.text), NeedleScript.speedmode);
+        NeedleScript.alarmspeed = toMps(float.Parse(alarmSpeedTextField.text), NeedleScript.speedmode);
         NeedleScript.saveData();
         closeAlarmSpeedCanvas();
         closeSettings();

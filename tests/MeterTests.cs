@@ -25,6 +25,9 @@ public class MeterTests
         var output = App.Run("UIObject toggleAlarm\ntype AlarmSpeedField 36\nUIObject saveAlarmSpeed\n" + Reading + "UIObject toggleAlarm\n" + Reading);
         App.Shows(output, "AlarmSpeedCanvas: shown", "analytics event: Alarm, Speed, Changed, 10", "phone vibrates", "analytics event: Alarm, Status, Off, 10");
         Assert.DoesNotContain("phone vibrates", App.After(output, "analytics event: Alarm, Status, Off, 10"));
+        var typedDecimal = App.Run("UIObject changeScaleMps\nUIObject toggleAlarm\ntype AlarmSpeedField 12.6\nUIObject saveAlarmSpeed\n" + Reading);
+        App.Shows(typedDecimal, "analytics event: Alarm, Speed, Changed, 12");
+        Assert.DoesNotContain("phone vibrates", typedDecimal);
     }
 
     [Fact]
