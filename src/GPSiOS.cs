@@ -78,18 +78,18 @@ public class GPSiOS : MonoBehaviour
         // Expects at least eight ';'-separated fields: longitude, latitude, altitude, horizontal
         // accuracy, vertical accuracy, speed, course, time stamp. With fewer, indexing throws
         // before any event fires, and the reading is only logged.
-        var arrDar = allData.Split(';');
+        var fields = allData.Split(';');
         try
         {
             // A field that fails to parse stays 0; parsing uses the current culture.
-            double.TryParse(arrDar[0], out gpsData.coordinates.longitude);
-            double.TryParse(arrDar[1], out gpsData.coordinates.latitude);
-            float.TryParse(arrDar[2], out gpsData.altitude);
-            float.TryParse(arrDar[3], out gpsData.horizintalAccuracy);
-            float.TryParse(arrDar[4], out gpsData.verticalAccuracy);
-            float.TryParse(arrDar[5], out gpsData.speed);
-            float.TryParse(arrDar[6], out gpsData.course);
-            gpsData.timeStamp = arrDar[7];
+            double.TryParse(fields[0], out gpsData.coordinates.longitude);
+            double.TryParse(fields[1], out gpsData.coordinates.latitude);
+            float.TryParse(fields[2], out gpsData.altitude);
+            float.TryParse(fields[3], out gpsData.horizintalAccuracy);
+            float.TryParse(fields[4], out gpsData.verticalAccuracy);
+            float.TryParse(fields[5], out gpsData.speed);
+            float.TryParse(fields[6], out gpsData.course);
+            gpsData.timeStamp = fields[7];
             LocationUpdate(gpsData.coordinates.ToString());
             // Sends the parsed float, so unparseable speed arrives as "0".
             SpeedUpdate(string.Empty + gpsData.speed);
