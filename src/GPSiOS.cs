@@ -92,7 +92,7 @@ public class GPSiOS : MonoBehaviour
             gpsData.timeStamp = fields[7];
             LocationUpdate(gpsData.coordinates.ToString());
             // Sends the parsed float, so unparseable speed arrives as "0".
-            SpeedUpdate(string.Empty + gpsData.speed);
+            SpeedUpdate(gpsData.speed.ToString());
             if (OnAllData != null)
             {
                 OnAllData(gpsData);

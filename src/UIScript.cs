@@ -195,7 +195,7 @@ public class UIScript : MonoBehaviour {
     public void showAlarmSpeedCanvas()
     {
         // Alarm speed is kept in m/s and shown here in the current unit.
-        alarmSpeedTextField.text =string.Empty+NeedleScript.convertSpeed(NeedleScript.alarmspeed, NeedleScript.speedmode);
+        alarmSpeedTextField.text = NeedleScript.convertSpeed(NeedleScript.alarmspeed, NeedleScript.speedmode).ToString();
         alarmspeedcanvas.enabled = true;
         centralController.LogScreen("Alarm Settings");
     }
